@@ -46,7 +46,7 @@ namespace SmartConference
     {
         public RequestModel request { get; set; }
 
-        public string url = "api_server_url";
+        public string url = Constants.TranslateURL;
         /// <summary>
         /// All instances share one static HttpClient, so it must not be disposed here.
         /// </summary>

@@ -11,6 +11,8 @@ using SmartConference.Services;
 using SmartConference.Helpers;
 using xamarinApp.View;
 
+[assembly: Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
+
 namespace SmartConference
 {
     public partial class App : Application

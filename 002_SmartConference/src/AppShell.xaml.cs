@@ -12,6 +12,8 @@ namespace SmartConference
 		public AppShell(int source = 0)
 		{
 			InitializeComponent();
+			// source is the flyout item to open, e.g. 3 brings ObserverWeb back to Observer.
+			CurrentItem = Items[source];
 		}
 
         private void OnMenuItemClicked(object sender, EventArgs e)

@@ -306,6 +306,15 @@ namespace SmartConference
         }
 
         /// <summary>
+        /// Clears error_text first, so the same message shows again when it repeats.
+        /// </summary>
+        public void ShowError(string message)
+        {
+            error_text = "";
+            error_text = message;
+        }
+
+        /// <summary>
         /// Raises the PropertyChanged event.
         /// </summary>
         public void NotifyPropertyChanged([CallerMemberName] string propertyName = null)

@@ -1,7 +1,6 @@
 using System;
 using SmartConference.Const;
 using SmartConference.Helpers;
-using SmartConference.Models;
 using SmartConference.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -2,7 +2,6 @@ using SmartConference.Services;
 using Xamarin.Forms;
 using System;
 using Xamarin.Essentials;
-using SmartConference.ViewModels;
 using ThreadState = System.Threading.ThreadState;
 using SmartConference.Const;
 using SmartConference.Helpers;

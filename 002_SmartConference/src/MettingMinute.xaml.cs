@@ -5,7 +5,6 @@ using SmartConference.Helpers;
 using SmartConference.Model;
 using SmartConference.Service;
 using SmartConference.Services;
-using SmartConference.Views._Component;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -97,6 +97,7 @@ namespace SmartConference
             var b = await DisplayAlert(Const.Constants.appname, "Do you really want to exit?", "Yes", "No");
             if (b)
             {
+                await this.m.ExitConversation();
                 // Only the intro label at index 0 and the live label at the end are kept. Every
                 // transcript line between them is removed.
                 while (sl.Children.Count > 2)

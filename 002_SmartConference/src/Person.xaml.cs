@@ -57,11 +57,11 @@ namespace SmartConference
 
         private void pi_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new Private());
+            Navigation.PushAsync(new Introduction());
         }
         private void pp_Clicked(object sender, EventArgs e)
         {
-            Navigation.PushAsync(new Introduction());
+            Navigation.PushAsync(new Private());
         }
         private void nickName_Unfocused(object sender, FocusEventArgs e)
         {

@@ -5,7 +5,6 @@ using SmartConference.Services;
 using Xamarin.Essentials;
 using SmartConference.Const;
 using SmartConference.Helpers;
-using Xamarin.Forms.Internals;
 
 namespace SmartConference
 {

@@ -6,6 +6,7 @@ using Android.Graphics.Drawables;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Editor), typeof(SmartConference.Droid.EditorCH))]
 namespace SmartConference.Droid
 {
     /// <summary>

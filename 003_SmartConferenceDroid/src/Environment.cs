@@ -5,6 +5,7 @@ using Android.OS;
 using Android.Views;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SmartConference.Droid.Environment))]
 namespace SmartConference.Droid
 {
     public class Environment : IEnvironment

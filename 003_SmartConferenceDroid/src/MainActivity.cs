@@ -27,6 +27,7 @@ namespace SmartConference.Droid
         Logo = "@drawable/logo",
         Theme = "@style/SplashTheme",
         MainLauncher = true,
+        Exported = true,
         ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize)]
     public class MainActivity : FormsAppCompatActivity, Android.Views.View.IOnClickListener, IPlatform
     {

@@ -2,6 +2,7 @@ using Android.Widget;
 
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SmartConference.Droid.ToastMessage))]
 namespace SmartConference.Droid
 {
     public class ToastMessage : IToast

@@ -1,0 +1,8 @@
+namespace SmartConference.Entity
+{
+    public class LoginResult
+    {
+        public string code { get; set; }
+        public string msg { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SmartConference.Entity
+{
+    public class UserInfo
+    {
+        public string UserName { get; set; }
+    }
+}

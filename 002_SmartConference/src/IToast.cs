@@ -1,0 +1,7 @@
+namespace SmartConference
+{
+    public interface IToast
+    {
+        void ToastShow(string message);
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using SmartConference.Const;
+using SmartConference.Entity;
+using SmartConference.Host;
+using SmartConference.Server;
+using SQLite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SmartConference.Tests
+{
+    /// <summary>
+    /// The app on the stand-in host, started as a person starts it, against the stand-in server.
+    /// Each one starts from a new install: no database, no stored properties, the bundled server
+    /// data.
+    /// </summary>
+    sealed class TestApp : IDisposable
+    {
+        static readonly string home = Path.Combine(Path.GetTempPath(), "smartconference-tests-" + Guid.NewGuid().ToString("N"));
+        static readonly string serverData = Path.Combine(home, "server.json");
+        static readonly string url;
+        static WebApplication server;
+
+        readonly StringWriter output = new StringWriter();
+        AppHost host;
+        int read;
+
+        static TestApp()
+        {
+            // Both settings are read once, when the app first touches Constants.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+            StartServer("http://127.0.0.1:0");
+            url = server.Urls.First();
+            Environment.SetEnvironmentVariable("SMARTCONFERENCE_SERVER", url);
+        }
+
+        static void StartServer(string address)
+        {
+            server = ServerApp.Create(serverData, address);
+            server.StartAsync().GetAwaiter().GetResult();
+        }
+
+        /// <summary>
+        /// Runs action with the server down.
+        /// </summary>
+        public static void WithServerDown(Action action)
+        {
+            server.StopAsync().GetAwaiter().GetResult();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                StartServer(url);
+            }
+        }
+
+        /// <summary>
+        /// Changes the server's data file, which it reads on every request.
+        /// </summary>
+        public static void EditServer(Action<JsonObject> edit)
+        {
+            JsonObject data = JsonNode.Parse(File.ReadAllText(serverData)).AsObject();
+            edit(data);
+            File.WriteAllText(serverData, data.ToJsonString());
+        }
+
+        public TestApp(bool loggedIn = true)
+        {
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "data.json"), serverData, true);
+            foreach (string file in Directory.GetFiles(home, "SmartConference*"))
+            {
+                File.Delete(file);
+            }
+            if (loggedIn)
+            {
+                using (SQLiteConnection cnn = new SQLiteConnection(Constants.dbPath))
+                {
+                    cnn.CreateTable<UserInfo>();
+                    cnn.Insert(new UserInfo { UserName = "demo" });
+                }
+            }
+            Restart();
+        }
+
+        /// <summary>
+        /// Ends the app and starts it again, keeping what it stored.
+        /// </summary>
+        public string Restart()
+        {
+            if (host != null)
+            {
+                host.Quit();
+                host.Dispose();
+            }
+            host = new AppHost(output);
+            host.Start();
+            return Read();
+        }
+
+        /// <summary>
+        /// Runs the host's commands and returns what they printed.
+        /// </summary>
+        public string Do(params string[] commands)
+        {
+            foreach (string command in commands)
+            {
+                host.Execute(command);
+            }
+            return Read();
+        }
+
+        string Read()
+        {
+            string all = output.ToString();
+            string printed = all.Substring(read);
+            read = all.Length;
+            Assert.DoesNotContain("crash:", printed);
+            return printed;
+        }
+
+        public static SQLiteConnection Database() => new SQLiteConnection(Constants.dbPath);
+
+        public void Dispose()
+        {
+            host.Quit();
+            host.Dispose();
+        }
+    }
+}
