@@ -26,11 +26,11 @@ namespace SmartConference
 
         void SelectLang(object sender, EventArgs e) {
             // Every child of the stack is cast to CheckBox, so only checkboxes may be added to it.
+            // Each confirmation replaces the list with the languages ticked now.
+            fromLangList.Clear();
             foreach (CheckBox box in checkBox.Children)
             {
                 if (box.IsChecked) {
-                    // The list is never cleared, so each confirmation appends the ticked languages
-                    // again.
                     fromLangList.Add(box.Text);
                 }
             }

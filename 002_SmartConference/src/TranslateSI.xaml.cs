@@ -43,7 +43,7 @@ namespace SmartConference
             await btn.ScaleTo(1, 70);
             // Only a button labelled "Speech Start" or "Speech Stop" toggles speech. Any other
             // text means a language button, which opens its hidden picker.
-            if (!"Speech Start".Equals(btn.Text))
+            if (!"Speech Start".Equals(btn.Text) && !"Speech Stop".Equals(btn.Text))
             {
                 if (btn == from_btn)
                 {
@@ -112,12 +112,15 @@ namespace SmartConference
             var answer = await DisplayAlert(Constants.appname, "Are you sure to clear the screen?", "Yes", "No");
             if (answer)
             {
-                // Index 0 is the "Get ready" label, which is kept. With that index left in place,
-                // this removes the orange translated lines and the bound lblTxting label too. Only
-                // the upper pane is cleared; slBottom is not touched.
-                while (sl.Children.Count > 1)
+                // Index 0 is the "Get ready" label and the last child the bound live label; both
+                // are kept in each pane, so only the lines between them go.
+                while (sl.Children.Count > 2)
                 {
                     sl.Children.RemoveAt(1);
+                }
+                while (slBottom.Children.Count > 2)
+                {
+                    slBottom.Children.RemoveAt(1);
                 }
             }
         }

@@ -368,6 +368,10 @@ namespace SmartConference.Host
                 {
                     parts.Add($"[{string.Join(", ", picker.Items)}] selected {picker.SelectedIndex}");
                 }
+                if (view is VisualElement turned && turned.Rotation != 0)
+                {
+                    parts.Add($"(turned {turned.Rotation})");
+                }
                 if (!visible)
                 {
                     parts.Add("(hidden)");

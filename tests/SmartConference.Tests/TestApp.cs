@@ -2,6 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Microsoft.CognitiveServices.Speech;
+using Microsoft.CognitiveServices.Speech.Audio;
+using Microsoft.CognitiveServices.Speech.Transcription;
 using Microsoft.AspNetCore.Builder;
 using SmartConference.Const;
 using SmartConference.Entity;
@@ -71,9 +76,13 @@ namespace SmartConference.Tests
             File.WriteAllText(serverData, data.ToJsonString());
         }
 
-        public TestApp(bool loggedIn = true)
+        public TestApp(bool loggedIn = true, Action<JsonObject> server = null)
         {
             File.Copy(Path.Combine(AppContext.BaseDirectory, "data.json"), serverData, true);
+            if (server != null)
+            {
+                EditServer(server);
+            }
             foreach (string file in Directory.GetFiles(home, "SmartConference*"))
             {
                 File.Delete(file);
@@ -126,6 +135,31 @@ namespace SmartConference.Tests
         }
 
         public static SQLiteConnection Database() => new SQLiteConnection(Constants.dbPath);
+
+        /// <summary>
+        /// The meeting code the page shows.
+        /// </summary>
+        public string MeetingCode() => Regex.Match(Do("show"), "txtMettingCode \"([A-Z]{5})\"").Groups[1].Value;
+
+        /// <summary>
+        /// A meeting hosted elsewhere (another phone), in Chinese, through the speech service.
+        /// </summary>
+        public static ConversationTranslator HostMeeting(out string code)
+        {
+            SpeechTranslationConfig config = SpeechTranslationConfig.FromSubscription(Constants.SpeechKey, Constants.SpeechRegion);
+            config.SpeechRecognitionLanguage = "zh-CN";
+            config.AddTargetLanguage("en");
+            ConversationTranslator translator = new ConversationTranslator(AudioConfig.FromDefaultMicrophoneInput());
+            // Off the host's main thread, which this test thread is.
+            code = Task.Run(async () =>
+            {
+                Conversation conversation = await Conversation.CreateConversationAsync(config);
+                await conversation.StartConversationAsync();
+                await translator.JoinConversationAsync(conversation, "Host");
+                return conversation.ConversationId;
+            }).GetAwaiter().GetResult();
+            return translator;
+        }
 
         public void Dispose()
         {
