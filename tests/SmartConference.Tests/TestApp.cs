@@ -46,8 +46,10 @@ namespace SmartConference.Tests
 
         static void StartServer(string address)
         {
-            server = ServerApp.Create(serverData, address);
-            server.StartAsync().GetAwaiter().GetResult();
+            WebApplication created = ServerApp.Create(serverData, address);
+            // Off the app's main loop, which a test thread may hold.
+            Task.Run(() => created.StartAsync()).GetAwaiter().GetResult();
+            server = created;
         }
 
         /// <summary>
@@ -55,7 +57,8 @@ namespace SmartConference.Tests
         /// </summary>
         public static void WithServerDown(Action action)
         {
-            server.StopAsync().GetAwaiter().GetResult();
+            WebApplication running = server;
+            Task.Run(() => running.StopAsync()).GetAwaiter().GetResult(); 
             try
             {
                 action();
@@ -109,7 +112,7 @@ namespace SmartConference.Tests
                 host.Dispose();
             }
             host = new AppHost(output);
-            host.Start();
+            host.Start(); 
             return Read();
         }
 
