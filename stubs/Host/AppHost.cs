@@ -143,7 +143,11 @@ namespace SmartConference.Host
                         Run(DefaultMicrophone.Say(rest));
                         break;
                     case "wait":
-                        Pump(int.Parse(rest));
+                        Stopwatch waited = Stopwatch.StartNew();
+                        while (waited.ElapsedMilliseconds < int.Parse(rest))
+                        {
+                            loop.RunOne(10);
+                        }
                         break;
                     case "quit":
                         return false;
