@@ -4,8 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 port="${SMARTCONFERENCE_PORT:-5080}"
-dotnet build stubs/Server -nologo -v q >&2
-dotnet build stubs/Host -nologo -v q >&2
+dotnet build stubs/Server -nologo -v q -clp:NoSummary >&2
+dotnet build stubs/Host -nologo -v q -clp:NoSummary >&2
 dotnet stubs/Server/bin/Debug/net10.0/SmartConference.Server.dll --urls "http://127.0.0.1:$port" >&2 &
 server=$!
 trap 'kill $server' EXIT
