@@ -165,12 +165,14 @@ namespace SmartConference.Host
         }
 
         /// <summary>
-        /// Runs the main loop until it has been idle for settle milliseconds.
+        /// Runs the main loop until it has been idle for settle milliseconds and the app's handlers
+        /// have finished, but for those waiting on a dialog (ten seconds at most).
         /// </summary>
         void Pump(int settle)
         {
             Stopwatch idle = Stopwatch.StartNew();
-            while (idle.ElapsedMilliseconds < settle)
+            Stopwatch total = Stopwatch.StartNew();
+            while (idle.ElapsedMilliseconds < settle || (loop.Running > 0 && questions.Count == 0 && total.ElapsedMilliseconds < 10000))
             {
                 if (loop.RunOne(10))
                 {

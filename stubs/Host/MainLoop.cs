@@ -16,6 +16,17 @@ namespace SmartConference.Host
         /// </summary>
         public Action<Exception> Crashed;
 
+        int running;
+
+        /// <summary>
+        /// Async void handlers (the app's event handlers and commands) not yet finished.
+        /// </summary>
+        public int Running => running;
+
+        public override void OperationStarted() => Interlocked.Increment(ref running);
+
+        public override void OperationCompleted() => Interlocked.Decrement(ref running);
+
         public void Post(Action action) => queue.Add(action);
 
         public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
