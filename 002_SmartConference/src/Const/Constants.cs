@@ -23,7 +23,7 @@ namespace SmartConference.Const
         public const string ChatModel = "gpt-3.5-turbo";
         public const string SpeechKey = "speech_key";
         public const string SpeechRegion = "eastasia";
-        public const string ApplicationId = "4a1aa1d5-c567-49d0-ad0b-cd957a47f842";
+        public const string ApplicationId = "00000000-0000-0000-0000-000000000000";
 
         public static readonly string dbPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "SmartConference.db3");
 
