@@ -108,8 +108,7 @@ namespace SmartConference.Tests
         {
             if (host != null)
             {
-                host.Quit();
-                host.Dispose();
+                Dispose();
             }
             host = new AppHost(output);
             host.Start(); 
