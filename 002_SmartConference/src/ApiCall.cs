@@ -33,7 +33,7 @@ namespace SmartConference
         public string from_text { get; set; }
         public string to_lang { get; set; }
 
-        public string passw = "password_to_login";
+        public string passw = Constants.TranslatePassword;
 
         public RequestModel(string from_text, string to_lang)
         {

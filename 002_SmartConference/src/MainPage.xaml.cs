@@ -45,8 +45,8 @@ namespace SmartConference
             await btn.ScaleTo(1, 70);
 
             // Language buttons open their hidden picker, which has Scale 0 in XAML. The speech
-            // button instead toggles its own text below.
-            if (!"Speech Start".Equals(btn.Text))
+            // button, reading "Speech Start" or "Speech Stop", instead toggles its own text below.
+            if (!"Speech Start".Equals(btn.Text) && !"Speech Stop".Equals(btn.Text))
             {
                 if (btn == from_btn)
                     from_picker.Focus();
@@ -112,10 +112,10 @@ namespace SmartConference
             MainViewModel m = BindingContext as MainViewModel;
             Label lbl = new Label();
 
-            // Children[0] is the placeholder, so the check needs at least two transcript labels
+            // Children[0] is the placeholder, so the check needs at least one transcript label
             // beyond it. The previous newest label turns orange only when it is real text and not
             // the InitText marker.
-            if (sl.Children.Count > 2)
+            if (sl.Children.Count > 1)
             {
                 Label lastLbl = sl.Children[sl.Children.Count - 1] as Label;
                 if (lastLbl.Text != Constants.InitText)

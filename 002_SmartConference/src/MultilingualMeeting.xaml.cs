@@ -175,12 +175,23 @@ namespace SmartConference
                     // not "FREE". Otherwise the meeting is left as it is.
                     if (this.m.appcfg.IOS != conf.IOS && !string.IsNullOrEmpty(conf.IOS) && conf.IOS != "FREE")
                     {
-                        // Transcribing is stopped before the new config is stored and the
-                        // conversation is joined again, so two sessions never run at once.
-                        this.m.conversationTranslator.StopTranscribingAsync();
+                        // The new config is stored at once, so the next poll does not rejoin again.
+                        // The conversation is joined again only once transcribing has stopped, so
+                        // two sessions never run at once.
                         this.m.appcfg = conf;
                         this.m.Recon = true;
-                        this.m.JoinConversation();
+                        Device.BeginInvokeOnMainThread(async () =>
+                        {
+                            try
+                            {
+                                await this.m.conversationTranslator.StopTranscribingAsync();
+                            }
+                            catch (Exception ex)
+                            {
+                                this.m.ShowError(ex.Message);
+                            }
+                            await this.m.JoinConversation();
+                        });
                         return true;
                     }
                    

@@ -177,14 +177,24 @@ namespace SmartConference
                     }
                     AppConfig cfg1 = m.call.getAppConfig();
                     // A changed, non-empty IOS value other than "FREE" is taken as a new session:
-                    // transcription stops, the new config is stored, and the meeting is rejoined
-                    // with Recon set.
+                    // the new config is stored, transcription stops, and once it has stopped the
+                    // meeting is rejoined with Recon set.
                     if (m.appcfg.IOS != cfg1.IOS && !string.IsNullOrEmpty(cfg1.IOS) && cfg1.IOS != "FREE")
                     {
-                        m.conversationTranslator.StopTranscribingAsync();
                         m.appcfg = cfg1;
                         m.Recon = true;
-                        m.JoinConversation();
+                        Device.BeginInvokeOnMainThread(async () =>
+                        {
+                            try
+                            {
+                                await m.conversationTranslator.StopTranscribingAsync();
+                            }
+                            catch (Exception ex)
+                            {
+                                m.ShowError(ex.Message);
+                            }
+                            await m.JoinConversation();
+                        });
                     }
                     return true; // True = Repeat again, False = Stop the timer
                 });

@@ -168,10 +168,20 @@ namespace SmartConference {
                     if (m.appcfg.IOS != cfg.IOS && !string.IsNullOrEmpty(cfg.IOS) && cfg.IOS != "FREE")
                     {
                         // do stop and rejoin
-                        m.conversationTranslator.StopTranscribingAsync();
                         m.appcfg = cfg;
                         m.Recon = true;
-                        m.JoinConversation();
+                        Device.BeginInvokeOnMainThread(async () =>
+                        {
+                            try
+                            {
+                                await m.conversationTranslator.StopTranscribingAsync();
+                            }
+                            catch (Exception ex)
+                            {
+                                m.ShowError(ex.Message);
+                            }
+                            await m.JoinConversation();
+                        });
                     }
                     return true;
                 });

@@ -80,7 +80,8 @@ namespace SmartConference.Tests
             using (TestApp app = new TestApp())
             {
                 string code = CreateMeeting(app);
-                app.Do("tap btnStart", "go 2", "tap from_btn", "answer From Language", "tap English", "tap 确认",
+                app.Do("tap btnStart", "go 2", "tap from_btn", "answer From Language", "tap Japanese", "tap 确认",
+                    "tap from_btn", "answer From Language", "tap Japanese", "tap English", "tap 确认",
                     "tap from_btn", "answer Display Language", "pick display_picker 4", $"type txtMettingCode {code}", "tap btnAddMetting");
                 string shown = app.Do("tap TranslateBtn", "say Hello everyone", "tap StopTranslateBtn", "say Not sent", "show");
                 Assert.Contains("Label \"Alice: [ja] Hello everyone\"", shown);

@@ -37,8 +37,9 @@ namespace SmartConference.Tests
 
         static TestApp()
         {
-            // Both settings are read once, when the app first touches Constants.
+            // These settings are read once, when the app first touches Constants.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+            Environment.SetEnvironmentVariable("SMARTCONFERENCE_TRANSLATE_PASSWORD", "rotated");
             StartServer("http://127.0.0.1:0");
             url = server.Urls.First();
             Environment.SetEnvironmentVariable("SMARTCONFERENCE_SERVER", url);
@@ -82,6 +83,7 @@ namespace SmartConference.Tests
         public TestApp(bool loggedIn = true, Action<JsonObject> server = null)
         {
             File.Copy(Path.Combine(AppContext.BaseDirectory, "data.json"), serverData, true);
+            EditServer(data => data["translatePassword"] = "rotated");
             if (server != null)
             {
                 EditServer(server);

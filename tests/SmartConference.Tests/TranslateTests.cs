@@ -31,6 +31,7 @@ namespace SmartConference.Tests
                 Assert.Contains("ImageButton TranslateBtn\n", shown);
                 string cleared = app.Do("say Not heard", "tap Clear", "answer Yes", "show");
                 Assert.DoesNotContain("See you", cleared);
+                Assert.Contains("Label lblTxting \"\"\n", cleared);
                 Assert.Contains("Label lblTxtingBottom", cleared);
                 Assert.Contains("ScrollView scrView (turned 180)", shown);
                 Assert.DoesNotContain("turned", app.Do("tap btnTurn", "show"));
@@ -65,6 +66,10 @@ namespace SmartConference.Tests
                 app.Do("say Before the window");
                 Assert.Contains("Button btnFloat \"Speech Stop\"", app.Do("tap Speech Start", "say In the window", "show"));
                 Assert.Equal(new[] { "[jp] In the window\n" }, floated);
+                bool pickerOpened = false;
+                ((Shell)Application.Current.MainPage).CurrentPage.FindByName<Picker>("to_picker").FocusChangeRequested += (sender, args) => pickerOpened = true;
+                Assert.Contains("Button btnFloat \"Speech Start\"", app.Do("tap Speech Stop", "show"));
+                Assert.False(pickerOpened);
                 MessagingCenter.Unsubscribe<object, string>(window, TranslateSI.WriteMsgFloat);
                 app.Do("tap StopTranslateBtn");
             }

@@ -19,6 +19,12 @@ namespace SmartConference.Const
         public static readonly string PptURL = Server + "/ppt";
         public static readonly string ChatURL = Server + "/v1/chat/completions";
 
+        /// <summary>
+        /// The translate API's password is a setting: SMARTCONFERENCE_TRANSLATE_PASSWORD when set,
+        /// else the one the server was set up with.
+        /// </summary>
+        public static readonly string TranslatePassword = Environment.GetEnvironmentVariable("SMARTCONFERENCE_TRANSLATE_PASSWORD") ?? "password_to_login";
+
         public const string ChatKey = "sk-local-stand-in";
         public const string ChatModel = "gpt-3.5-turbo";
         public const string SpeechKey = "speech_key";
