@@ -39,7 +39,7 @@ namespace SmartConference.Droid
             // Translucent status must be cleared and system bar drawing enabled before a status
             // bar color takes effect.
             win.ClearFlags(WindowManagerFlags.TranslucentStatus);
-            win.SetStatusBarColor(Android.Graphics.Color.Argb(0, 0, 0, 0));
+            win.SetStatusBarColor(Android.Graphics.Color.Argb(color.A, color.R, color.G, color.B));
             // The light status bar flag, which gives dark icons, exists only from Android M
             // onward.
             if (Build.VERSION.SdkInt >= BuildVersionCodes.M)

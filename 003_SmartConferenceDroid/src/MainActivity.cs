@@ -86,14 +86,23 @@ namespace SmartConference.Droid
             MessagingCenter.Subscribe<object, string>(this, "WriteMsgFloat", (_, arg) =>
             {
                 var Root_dismiss = Com.Albetro.Easyfloat.EasyFloat.FloatView.FindViewById(Resource.Id.normal_imageview);
-                Root_dismiss.Click += delegate {
-                    Com.Albetro.Easyfloat.EasyFloat.Dismiss();
-                };
+                // Sets this activity as the view's one click listener, so each message replaces it.
+                Root_dismiss.SetOnClickListener(this);
 
                 var textView = Com.Albetro.Easyfloat.EasyFloat.FloatView.FindViewById<TextView>(Resource.Id.tv_msg);
                 // Append adds the text to the current message rather than replacing it.
                 textView.Append(arg);
             });
+        }
+
+        protected override void OnDestroy()
+        {
+            // The subscriptions made in OnCreate end with this activity, so a later one does not
+            // get its messages twice.
+            MessagingCenter.Unsubscribe<object>(this, "DoShowFloat");
+            MessagingCenter.Unsubscribe<object>(this, "DoDismissFloat");
+            MessagingCenter.Unsubscribe<object, string>(this, "WriteMsgFloat");
+            base.OnDestroy();
         }
 
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
@@ -131,11 +140,7 @@ namespace SmartConference.Droid
 
         public void OnClick(Android.Views.View v)
         {
-            Android.Views.View Root_dismiss = Com.Albetro.Easyfloat.EasyFloat.FloatView.FindViewById(Resource.Id.normal_imageview);
-
-            Root_dismiss.Click += delegate {
-                Com.Albetro.Easyfloat.EasyFloat.Dismiss();
-            };
+            Com.Albetro.Easyfloat.EasyFloat.Dismiss();
         }
 
         Queue<string> translatedQueue;
