@@ -180,18 +180,7 @@ namespace SmartConference
                         // two sessions never run at once.
                         this.m.appcfg = conf;
                         this.m.Recon = true;
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            try
-                            {
-                                await this.m.conversationTranslator.StopTranscribingAsync();
-                            }
-                            catch (Exception ex)
-                            {
-                                this.m.ShowError(ex.Message);
-                            }
-                            await this.m.JoinConversation();
-                        });
+                        this.m.Rejoin();
                         return true;
                     }
                    

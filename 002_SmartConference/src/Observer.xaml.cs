@@ -183,18 +183,7 @@ namespace SmartConference
                     {
                         m.appcfg = cfg1;
                         m.Recon = true;
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            try
-                            {
-                                await m.conversationTranslator.StopTranscribingAsync();
-                            }
-                            catch (Exception ex)
-                            {
-                                m.ShowError(ex.Message);
-                            }
-                            await m.JoinConversation();
-                        });
+                        m.Rejoin();
                     }
                     return true; // True = Repeat again, False = Stop the timer
                 });

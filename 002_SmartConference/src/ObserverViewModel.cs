@@ -82,5 +82,21 @@ namespace SmartConference
             }
             loadShow = false;
         }
+
+        /// <summary>
+        /// Joins the meeting again once transcribing has stopped, so two sessions never run at once.
+        /// </summary>
+        public async Task Rejoin()
+        {
+            try
+            {
+                await conversationTranslator.StopTranscribingAsync();
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex.Message);
+            }
+            await JoinConversation();
+        }
     }
 }

@@ -170,18 +170,7 @@ namespace SmartConference {
                         // do stop and rejoin
                         m.appcfg = cfg;
                         m.Recon = true;
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            try
-                            {
-                                await m.conversationTranslator.StopTranscribingAsync();
-                            }
-                            catch (Exception ex)
-                            {
-                                m.ShowError(ex.Message);
-                            }
-                            await m.JoinConversation();
-                        });
+                        m.Rejoin();
                     }
                     return true;
                 });
