@@ -1,5 +1,5 @@
-// Stand-in for the Android head (003) on this machine: starts the app as MainActivity does and
-// takes one command a line from standard input (see AppHost).
+// Stand-in for the Android head (SmartConference.Droid) on this machine: starts the app as
+// MainActivity does and takes one command a line from standard input (see AppHost).
 using System;
 
 namespace SmartConference.Host

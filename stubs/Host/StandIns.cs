@@ -1,5 +1,5 @@
-// Stand-ins for the Android head's platform services (003's Environment, ToastMessage,
-// MainActivity and the Android implementations), reporting to this host.
+// Stand-ins for the Android head's platform services (SmartConference.Droid's Environment,
+// ToastMessage, MainActivity and the Android implementations), reporting to this host.
 using System;
 using System.Collections.Generic;
 using System.IO;
