@@ -104,7 +104,7 @@ namespace SmartConference
             
         }
 
-        public LoginResult LoginValidate(string userName1,string pwd1) 
+        public LoginResult LoginValidate(string userName,string pwd) 
         {
             string loginUrl = Constants.ClientAuthURL;
             LoginResult loginResult = new LoginResult();
@@ -112,8 +112,8 @@ namespace SmartConference
 
             var auth = new Dictionary<string, string>
             {
-                { "username", userName1 },
-                { "password", pwd1 },
+                { "username", userName },
+                { "password", pwd },
                 { "version", "1.0.0" }
             };
 
@@ -161,7 +161,7 @@ namespace SmartConference
 
         public LoginResult Register(string username, string password, string confirm, string phone)
         {
-            string loginUrl = Constants.RegisterURL;
+            string registerUrl = Constants.RegisterURL;
             LoginResult loginResult = new LoginResult();
 
 
@@ -190,7 +190,7 @@ namespace SmartConference
             {
                 using (var client = new HttpClient(handler))
                 {
-                    var resp = client.PostAsync(loginUrl, content);
+                    var resp = client.PostAsync(registerUrl, content);
                     var result = resp.Result.Content.ReadAsStringAsync();
                     var r = result.Result;
 
@@ -213,16 +213,16 @@ namespace SmartConference
 
         public string getMettingCode()
         {
-            string loginUrl = Constants.GetMeetingRoom;
+            string meetingRoomUrl = Constants.GetMeetingRoom;
 
 
-            var auth = new Dictionary<string, string>
+            var form = new Dictionary<string, string>
             {
                 { "version", "1.0.0" }
             };
 
 
-            FormUrlEncodedContent content = new FormUrlEncodedContent(auth);
+            FormUrlEncodedContent content = new FormUrlEncodedContent(form);
 
 
             HttpClientHandler handler = new HttpClientHandler
@@ -235,7 +235,7 @@ namespace SmartConference
             {
                 using (var client = new HttpClient(handler))
                 {
-                    var resp = client.PostAsync(loginUrl, content);
+                    var resp = client.PostAsync(meetingRoomUrl, content);
                     var result = resp.Result.Content.ReadAsStringAsync();
                     var r = result.Result;
 
@@ -252,7 +252,7 @@ namespace SmartConference
 
         public AppConfig getAppConfig()
         {
-            string loginUrl = Constants.GetAppConfig;
+            string configUrl = Constants.GetAppConfig;
 
             PersonSetting personSetting = Tools.GetPersonalInfo();
             // An empty organization is replaced with a per-platform default name; on platforms
@@ -269,14 +269,14 @@ namespace SmartConference
                 }
             }
 
-            var auth = new Dictionary<string, string>
+            var form = new Dictionary<string, string>
             {
                 { "version", "1.0.0" },
                 { "name", personSetting.Organization.ToUpper().Trim() }
             };
 
 
-            FormUrlEncodedContent content = new FormUrlEncodedContent(auth);
+            FormUrlEncodedContent content = new FormUrlEncodedContent(form);
 
 
             HttpClientHandler handler = new HttpClientHandler
@@ -289,7 +289,7 @@ namespace SmartConference
             {
                 using (var client = new HttpClient(handler))
                 {
-                    var resp = client.PostAsync(loginUrl, content);
+                    var resp = client.PostAsync(configUrl, content);
                     var result = resp.Result.Content.ReadAsStringAsync();
                     var r = result.Result;
                     // On iOS an empty body yields a config carrying only the local version; on
@@ -318,16 +318,16 @@ namespace SmartConference
 
         public string getJsonDicByName(string name)
         {
-            string loginUrl = Constants.GetAppConfig;
+            string configUrl = Constants.GetAppConfig;
 
-            var auth = new Dictionary<string, string>
+            var form = new Dictionary<string, string>
             {
                 { "version", "1.0.0" },
                 { "name", name.ToUpper().Trim() }
             };
 
 
-            FormUrlEncodedContent content = new FormUrlEncodedContent(auth);
+            FormUrlEncodedContent content = new FormUrlEncodedContent(form);
 
 
             HttpClientHandler handler = new HttpClientHandler
@@ -340,7 +340,7 @@ namespace SmartConference
             {
                 using (var client = new HttpClient(handler))
                 {
-                    var resp = client.PostAsync(loginUrl, content);
+                    var resp = client.PostAsync(configUrl, content);
                     var result = resp.Result.Content.ReadAsStringAsync();
                     var r = result.Result;
 

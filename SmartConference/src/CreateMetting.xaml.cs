@@ -102,8 +102,8 @@ namespace SmartConference
 
         private async void btnExit_Clicked(object sender, EventArgs e)
         {
-            var hasDelete = await DisplayAlert(Constants.appname, "You are the creator of the meeting. Are you sure you want to end the meeting?", "Yes", "No");
-            if (hasDelete)
+            var answer = await DisplayAlert(Constants.appname, "You are the creator of the meeting. Are you sure you want to end the meeting?", "Yes", "No");
+            if (answer)
             {
                 await m.ExitConversation();
                 // Keeps the first label (the intro prompt) and the last (the live transcription

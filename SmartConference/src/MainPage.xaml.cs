@@ -2,7 +2,6 @@ using SmartConference.Services;
 using Xamarin.Forms;
 using System;
 using Xamarin.Essentials;
-using ThreadState = System.Threading.ThreadState;
 using SmartConference.Const;
 using SmartConference.Helpers;
 
@@ -141,12 +140,12 @@ namespace SmartConference
             sl.Children.Add(lbl);
             // The new label is not yet measured at this point, so lbl.Height may still be unset.
             // The 20 adds a margin past the bottom.
-            double heght = scrView.ContentSize.Height - scrView.Height + lbl.Height + 20;
+            double height = scrView.ContentSize.Height - scrView.Height + lbl.Height + 20;
             if (DeviceInfo.Platform == DevicePlatform.Android)
-                heght = scrView.ContentSize.Height;
+                height = scrView.ContentSize.Height;
             // Scrolling only happens once the transcript is taller than the visible viewport.
             if (sl.Height > scrView.Height)
-                scrView.ScrollToAsync(0, heght, true);
+                scrView.ScrollToAsync(0, height, true);
 
         }
 

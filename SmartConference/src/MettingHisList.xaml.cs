@@ -42,10 +42,10 @@ public partial class MettingHisList : ContentPage
 
     void MenuItem_Clicked(object sender, EventArgs e)
     {
-        var menus=sender as MenuItem;
+        var menuItem=sender as MenuItem;
         using (SQLiteConnection conn = new SQLiteConnection(Constants.dbPath))
         {
-            var code = (menus.CommandParameter as MettingHistoryHeader).Code;
+            var code = (menuItem.CommandParameter as MettingHistoryHeader).Code;
             // Detail rows sharing the code are deleted before the header row, so a meeting and its
             // records are removed together.
             conn.Query<MettingHistoryHeader>("delete FROM MettingHistoryDetail where code=?", code);

@@ -43,10 +43,10 @@ namespace SmartConference
             // a previous result exists for the same text and language.
             if (string.Equals(prevQuestion, mettingContent) && string.Equals(prevLang,m.from_lang))
             {
-                bool notAgree=await DisplayAlert(Constants.appname, "The content of the meeting has not changed. Do you want to continue?", "Yes", "No");
+                bool agree=await DisplayAlert(Constants.appname, "The content of the meeting has not changed. Do you want to continue?", "Yes", "No");
                 // DisplayAlert returns true for "Yes", so declining hides the loading image and
                 // keeps the old minutes.
-                if (!notAgree)
+                if (!agree)
                 {
                     loading.IsVisible = false;
                     return;
@@ -60,8 +60,8 @@ namespace SmartConference
             prevResult = aiMinute;
             prevLang = m.from_lang;
             sl.Children.Clear();
-            Label resultLable = new Label {FontSize=18, Text = aiMinute };
-            sl.Children.Add(resultLable);
+            Label resultLabel = new Label {FontSize=18, Text = aiMinute };
+            sl.Children.Add(resultLabel);
             // The button row is shown only after the first result arrives.
             btn_area.IsVisible = true;
             loading.IsVisible = false;

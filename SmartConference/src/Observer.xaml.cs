@@ -175,13 +175,13 @@ namespace SmartConference
                     {
                         return false;
                     }
-                    AppConfig cfg1 = m.call.getAppConfig();
+                    AppConfig cfg = m.call.getAppConfig();
                     // A changed, non-empty IOS value other than "FREE" is taken as a new session:
                     // the new config is stored, transcription stops, and once it has stopped the
                     // meeting is rejoined with Recon set.
-                    if (m.appcfg.IOS != cfg1.IOS && !string.IsNullOrEmpty(cfg1.IOS) && cfg1.IOS != "FREE")
+                    if (m.appcfg.IOS != cfg.IOS && !string.IsNullOrEmpty(cfg.IOS) && cfg.IOS != "FREE")
                     {
-                        m.appcfg = cfg1;
+                        m.appcfg = cfg;
                         m.Recon = true;
                         m.Rejoin();
                     }

@@ -1,10 +1,11 @@
 namespace SmartConference {
     using System;
     using Xamarin.Forms;
+    using Xamarin.Forms.Xaml;
     
     
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class ObserverWeb : global::Xamarin.Forms.ContentPage {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ObserverWeb : ContentPage {
         
         private ObserverViewModel m;
         

@@ -9,7 +9,7 @@ using SmartConference.Const;
 
 namespace SmartConference
 {
-    [XamlCompilationAttribute(XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Person : ContentPage
     {
         public Person()

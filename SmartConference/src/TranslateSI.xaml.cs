@@ -94,18 +94,18 @@ namespace SmartConference
         }
         void Editor_TextChanged(object sender, TextChangedEventArgs e)
         {
-            var ggg = (this.BindingContext as MainViewModel);
+            var m = (this.BindingContext as MainViewModel);
             Label lbl = new Label();
-            Label lb1 = new Label();
-            lb1.FontSize = lbl.FontSize = 16;
-            lbl.TextColor = lb1.TextColor = Color.Orange;
-            lbl.Text = ggg.current_metting_text;
+            Label lblBottom = new Label();
+            lblBottom.FontSize = lbl.FontSize = 16;
+            lbl.TextColor = lblBottom.TextColor = Color.Orange;
+            lbl.Text = m.current_metting_text;
             // Inserting at Count - 1 puts each finished line above the last child, so the live
             // lblTxting label always stays at the end of the stack.
             sl.Children.Insert(sl.Children.Count - 1, lbl);
 
-            lb1.Text = ggg.current_mettingBottom_text;
-            slBottom.Children.Insert(slBottom.Children.Count - 1, lb1);
+            lblBottom.Text = m.current_mettingBottom_text;
+            slBottom.Children.Insert(slBottom.Children.Count - 1, lblBottom);
         }
         async void clearBtn_Clicked(object sender, EventArgs e)
         {
@@ -137,9 +137,9 @@ namespace SmartConference
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            var ggg = (this.BindingContext as MainViewModel);
+            var m = (this.BindingContext as MainViewModel);
             //从設置界面update语种
-            ggg.to_lang = Tools.GetPersonalInfo().Language;
+            m.to_lang = Tools.GetPersonalInfo().Language;
             
         }
 
