@@ -123,9 +123,9 @@ namespace SmartConference.Droid
             Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
 
-            // Request code 1 is the microphone request. An empty grantResults array, as on a
-            // cancelled request, counts as denied.
-            if (requestCode == 1)
+            // An empty grantResults array for the microphone request, as on a cancelled request,
+            // counts as denied.
+            if (requestCode == MicrophoneService.RecordAudioPermissionCode)
             {
                 if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
                 {

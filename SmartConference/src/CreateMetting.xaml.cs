@@ -69,7 +69,7 @@ namespace SmartConference
             if (m.current_metting_text != "")
             {
                 Label label = new Label();
-                label.FontSize = 18;
+                label.FontSize = Constants.Medium;
                 if (m.current_metting_text == Constants.InitText)
                 {
                     label.TextColor = Color.DimGray;

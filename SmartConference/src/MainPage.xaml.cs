@@ -122,7 +122,7 @@ namespace SmartConference
                     lastLbl.TextColor = Color.Orange;
                 }
             }
-            lbl.FontSize = 18;
+            lbl.FontSize = Constants.Medium;
             if (m.translated_text == Constants.InitText)
             {
                 lbl.TextColor = Color.DimGray;

@@ -29,7 +29,7 @@ namespace SmartConference
 					if (!string.IsNullOrEmpty(item.Translate))
 					{
 						Label label = new Label();
-						label.FontSize = 18;
+						label.FontSize = Constants.Medium;
 						label.Text = item.Translate;
 						sl.Children.Add(label);
 

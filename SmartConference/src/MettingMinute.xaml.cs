@@ -60,7 +60,7 @@ namespace SmartConference
             prevResult = aiMinute;
             prevLang = m.from_lang;
             sl.Children.Clear();
-            Label resultLabel = new Label {FontSize=18, Text = aiMinute };
+            Label resultLabel = new Label {FontSize=Constants.Medium, Text = aiMinute };
             sl.Children.Add(resultLabel);
             // The button row is shown only after the first result arrives.
             btn_area.IsVisible = true;

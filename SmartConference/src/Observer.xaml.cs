@@ -80,7 +80,7 @@ namespace SmartConference
             if (m.current_metting_text.Trim() != "")
             {
                 Label lab = new Label();
-                lab.FontSize =18;
+                lab.FontSize =Constants.Medium;
                 // Text equal to Constants.InitText is shown grey, so it reads as a status line
                 // rather than transcript.
                 if (m.current_metting_text == Constants.InitText)

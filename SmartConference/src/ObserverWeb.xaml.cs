@@ -77,7 +77,7 @@ namespace SmartConference {
             if (m.current_metting_text.Trim() != "")
             {
                 Label lbl = new Label();
-                lbl.FontSize = 18;
+                lbl.FontSize = SmartConference.Const.Constants.Medium;
                 if (m.current_metting_text == SmartConference.Const.Constants.InitText)
                 {
                     lbl.TextColor = Color.DimGray;
