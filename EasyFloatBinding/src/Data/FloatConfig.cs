@@ -79,8 +79,8 @@ namespace Com.Albetro.Easyfloat.Data
             // The tag and the filter set become JNI local references before the try block. The
             // finally block deletes both whatever the outcome, so they never pile up in the local
             // reference table.
-            IntPtr intPtr = JNIEnv.NewString(floatTag);
-            IntPtr intPtr2 = JavaSet<string>.ToLocalJniHandle(filterSet);
+            IntPtr native_floatTag = JNIEnv.NewString(floatTag);
+            IntPtr native_filterSet = JavaSet<string>.ToLocalJniHandle(filterSet);
             try
             {
                 // The 29 slots must follow the JNI signature exactly: Integer, View, String, six
@@ -93,7 +93,7 @@ namespace Com.Albetro.Easyfloat.Data
                 // This is how each reference-typed argument can be left unset.
                 ptr[0] = new JniArgumentValue((layoutId == null) ? IntPtr.Zero : layoutId.Handle);
                 ptr[1] = new JniArgumentValue((layoutView == null) ? IntPtr.Zero : layoutView.Handle);
-                ptr[2] = new JniArgumentValue(intPtr);
+                ptr[2] = new JniArgumentValue(native_floatTag);
                 ptr[3] = new JniArgumentValue(dragEnable);
                 ptr[4] = new JniArgumentValue(isDrag);
                 ptr[5] = new JniArgumentValue(isAnim);
@@ -116,7 +116,7 @@ namespace Com.Albetro.Easyfloat.Data
                 ptr[22] = new JniArgumentValue((floatCallbacks == null) ? IntPtr.Zero : floatCallbacks.Handle);
                 ptr[23] = new JniArgumentValue((floatAnimator == null) ? IntPtr.Zero : floatAnimator.Handle);
                 ptr[24] = new JniArgumentValue((displayHeight == null) ? IntPtr.Zero : displayHeight.Handle);
-                ptr[25] = new JniArgumentValue(intPtr2);
+                ptr[25] = new JniArgumentValue(native_filterSet);
                 ptr[26] = new JniArgumentValue(filterSelf);
                 ptr[27] = new JniArgumentValue(needShow);
                 ptr[28] = new JniArgumentValue(layoutChangedGravity);
@@ -132,8 +132,8 @@ namespace Com.Albetro.Easyfloat.Data
                 // Both local references are deleted even if construction throws. The Java object
                 // keeps its own references to what it stored, so deleting these does not affect
                 // the new instance.
-                JNIEnv.DeleteLocalRef(intPtr);
-                JNIEnv.DeleteLocalRef(intPtr2);
+                JNIEnv.DeleteLocalRef(native_floatTag);
+                JNIEnv.DeleteLocalRef(native_filterSet);
                 // These KeepAlive calls hold every wrapper argument until the native call has
                 // finished reading its handle. Without them a wrapper could be collected mid-call
                 // and its Java reference released while still in use. Primitives need none, and
@@ -346,18 +346,18 @@ namespace Com.Albetro.Easyfloat.Data
             {
                 // The new string's local reference is owned here. The finally block below frees it
                 // even if setFloatTag throws.
-                IntPtr intPtr = JNIEnv.NewString(value);
+                IntPtr native_value = JNIEnv.NewString(value);
                 try
                 {
                     JniArgumentValue* ptr = stackalloc JniArgumentValue[1];
-                    *ptr = new JniArgumentValue(intPtr);
+                    *ptr = new JniArgumentValue(native_value);
                     _members.InstanceMethods.InvokeNonvirtualVoidMethod("setFloatTag.(Ljava/lang/String;)V", this, ptr);
                 }
                 finally
                 {
                     // The Java side keeps its own reference to the stored tag, so freeing this one
                     // does not clear the tag.
-                    JNIEnv.DeleteLocalRef(intPtr);
+                    JNIEnv.DeleteLocalRef(native_value);
                 }
             }
         }
@@ -927,8 +927,8 @@ namespace Com.Albetro.Easyfloat.Data
         [Register("copy", "(Ljava/lang/Integer;Landroid/view/View;Ljava/lang/String;ZZZZZZLcom/albetro/easyfloat/enums/SidePattern;Lcom/albetro/easyfloat/enums/ShowPattern;ZZILkotlin/Pair;Lkotlin/Pair;IIIILcom/albetro/easyfloat/interfaces/OnInvokeView;Lcom/albetro/easyfloat/interfaces/OnFloatCallbacks;Lcom/albetro/easyfloat/interfaces/FloatCallbacks;Lcom/albetro/easyfloat/interfaces/OnFloatAnimator;Lcom/albetro/easyfloat/interfaces/OnDisplayHeight;Ljava/util/Set;ZZI)Lcom/albetro/easyfloat/data/FloatConfig;", "")]
         public unsafe FloatConfig Copy(Integer layoutId, View layoutView, string floatTag, bool dragEnable, bool isDrag, bool isAnim, bool isShow, bool hasEditText, bool immersionStatusBar, SidePattern sidePattern, ShowPattern showPattern, bool widthMatch, bool heightMatch, int gravity, Pair offsetPair, Pair locationPair, int leftBorder, int topBorder, int rightBorder, int bottomBorder, IOnInvokeView invokeView, IOnFloatCallbacks callbacks, FloatCallbacks floatCallbacks, IOnFloatAnimator floatAnimator, IOnDisplayHeight displayHeight, ICollection<string> filterSet, bool filterSelf, bool needShow, int layoutChangedGravity)
         {
-            IntPtr intPtr = JNIEnv.NewString(floatTag);
-            IntPtr intPtr2 = JavaSet<string>.ToLocalJniHandle(filterSet);
+            IntPtr native_floatTag = JNIEnv.NewString(floatTag);
+            IntPtr native_filterSet = JavaSet<string>.ToLocalJniHandle(filterSet);
             try
             {
                 // Slot order must match the copy signature exactly, the same 29 positions as the
@@ -937,7 +937,7 @@ namespace Com.Albetro.Easyfloat.Data
                 JniArgumentValue* ptr = stackalloc JniArgumentValue[29];
                 ptr[0] = new JniArgumentValue((layoutId == null) ? IntPtr.Zero : layoutId.Handle);
                 ptr[1] = new JniArgumentValue((layoutView == null) ? IntPtr.Zero : layoutView.Handle);
-                ptr[2] = new JniArgumentValue(intPtr);
+                ptr[2] = new JniArgumentValue(native_floatTag);
                 ptr[3] = new JniArgumentValue(dragEnable);
                 ptr[4] = new JniArgumentValue(isDrag);
                 ptr[5] = new JniArgumentValue(isAnim);
@@ -960,7 +960,7 @@ namespace Com.Albetro.Easyfloat.Data
                 ptr[22] = new JniArgumentValue((floatCallbacks == null) ? IntPtr.Zero : floatCallbacks.Handle);
                 ptr[23] = new JniArgumentValue((floatAnimator == null) ? IntPtr.Zero : floatAnimator.Handle);
                 ptr[24] = new JniArgumentValue((displayHeight == null) ? IntPtr.Zero : displayHeight.Handle);
-                ptr[25] = new JniArgumentValue(intPtr2);
+                ptr[25] = new JniArgumentValue(native_filterSet);
                 ptr[26] = new JniArgumentValue(filterSelf);
                 ptr[27] = new JniArgumentValue(needShow);
                 ptr[28] = new JniArgumentValue(layoutChangedGravity);
@@ -973,8 +973,8 @@ namespace Com.Albetro.Easyfloat.Data
             {
                 // The same cleanup as the constructor: both local references are freed and every
                 // wrapper argument is kept alive until the copy call has returned.
-                JNIEnv.DeleteLocalRef(intPtr);
-                JNIEnv.DeleteLocalRef(intPtr2);
+                JNIEnv.DeleteLocalRef(native_floatTag);
+                JNIEnv.DeleteLocalRef(native_filterSet);
                 GC.KeepAlive(layoutId);
                 GC.KeepAlive(layoutView);
                 GC.KeepAlive(sidePattern);
